@@ -1,0 +1,24 @@
+using UnityEngine;
+
+[ExecuteInEditMode]
+public class RenderAtNight : MonoBehaviour 
+{
+    public Sky sky;
+
+    /// <summary>
+    /// Disabling here stops Update from reading an unassigned sky.
+    /// </summary>
+    protected void OnEnable()
+    {
+        if (!sky)
+        {
+            Debug.LogError("Sky instance reference not set. Disabling script.");
+            enabled = false;
+        }
+    }
+
+    protected void Update()
+    {
+        renderer.enabled = sky.IsNight;
+    }
+}
