@@ -37,10 +37,10 @@ public class AILook: MonoBehaviour {
 		} else { 
 			// The search runs over every tag in turn, so the result is the nearest object across
 			// all tags.
+			float numberTag = int.MaxValue; 
 			for (int i= 0; i < TargetTag.Length; i++) { 
 				if (GameObject.FindGameObjectsWithTag(TargetTag[i]).Length >0) { 
 					GameObject[] AItargets = GameObject.FindGameObjectsWithTag(TargetTag[i]); 
-					float numberTag = int.MaxValue; 
 					for (int j = 0; j < AItargets.Length; j++) { 
 						float distance = Vector3.Distance(AItargets[j].transform.position, transform.position); 
 						if (numberTag > distance) { 

@@ -73,7 +73,7 @@ public class SwipeControl : MonoBehaviour {
             }  else {
             if(swipeAngle >= 0f && swipeAngle < 45f){
                 Swiped(SwipeDirection.Left);
-            } else if(swipeAngle >= 67.5f && swipeAngle < 135f){
+            } else if(swipeAngle >= 45f && swipeAngle < 135f){
                 Swiped(SwipeDirection.Down);
             } else if(swipeAngle >= 135f && swipeAngle <= 180f){
                 Swiped(SwipeDirection.Right);

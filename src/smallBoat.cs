@@ -21,9 +21,8 @@ public class smallBoat : MonoBehaviour {
 		b = b  -Time.deltaTime  ;
 		if(b > 0)
 		{
-			// Translate uses local space by default here, so the world-space forward vector is
-			// reapplied relative to the boat's own rotation.
-			transform.Translate (transform.forward* -10 * Time.deltaTime );
+			// Moves back along the boat's own forward, in world space.
+			transform.Translate (transform.forward* -10 * Time.deltaTime, Space.World );
 		}
 		else if(b< 0 )
 		{

@@ -1,0 +1,9 @@
+/// <summary>
+/// The direction of a swipe.
+/// </summary>
+public enum SwipeDirection {
+	Left,
+	Right,
+	Up,
+	Down
+}
