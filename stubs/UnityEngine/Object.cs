@@ -180,7 +180,6 @@ namespace UnityEngine {
 		}
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 
-		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
 		public void Translate(Vector3 translation, Space relativeTo) {
 			position = position + (relativeTo == Space.World ? translation : rotation * translation);
 		}
