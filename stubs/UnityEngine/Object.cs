@@ -212,8 +212,9 @@ namespace UnityEngine {
 			frame++;
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
-			foreach (Rigidbody body in Active().SelectMany(o => o.components).OfType<Rigidbody>()) body.Step();
-			List<MonoBehaviour> scripts = Active().SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+			List<Component> parts = Active().SelectMany(o => o.components).ToList();
+			foreach (Rigidbody body in parts.OfType<Rigidbody>()) body.Step();
+			List<MonoBehaviour> scripts = parts.OfType<MonoBehaviour>().ToList();
 			Func<MonoBehaviour, bool> runs = s => !s.destroyed && s.enabled && s.gameObject.activeInHierarchy;
 			foreach (MonoBehaviour script in scripts.Where(s => !s.started))
 				if (runs(script)) { script.started = true; script.Send("Start"); }
