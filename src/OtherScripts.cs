@@ -277,6 +277,10 @@ public class OtherScripts : MonoBehaviour {
 			LevelTargetCount-=1;
 			textChangeFlag = true;
 			ringTonguaFlag = false;			
+			if(LevelTargetCount == 0)
+			{
+				levelsSuccesfalg = true;
+			}
 		}
 		// Denstorny_flag is raised from outside per destroyed target and cleared here; two kills
 		// in one frame would count as one.

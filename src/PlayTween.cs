@@ -13,7 +13,7 @@ public class PlayTween : MonoBehaviour {
 			// component is required when a tween is present.
 			GetComponent<UnityEngine.UI.Image>().enabled = false;
 			TweenPosition oldPosition = GetComponent<TweenPosition>();
-			transform.position = oldPosition.from;
+			transform.localPosition = oldPosition.from;
 			GetComponent<UnityEngine.UI.Image>().enabled = true;
 			// A fresh tween copies the settings and callback of the old one, which is then
 			// destroyed, so the animation plays from the beginning on every enable.

@@ -15,13 +15,12 @@ public class bulletMoveJs : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Speed grows by speedMulti every frame up to speedMax. The step is per frame rather than
-		// per second, so the distance travelled depends on the frame rate.
+		// Speed grows by speedMulti every second up to speedMax; speeds are in units per second.
 		if(speed < speedMax)
 		{
-			speed = speed + speedMulti;
+			speed = speed + speedMulti*Time.deltaTime;
 		}
-		transform.Translate (transform.forward*speed,Space.World );
+		transform.Translate (transform.forward*speed*Time.deltaTime,Space.World );
 		
 	}
 }

@@ -164,7 +164,7 @@ public class FlightTests : SceneTest {
 		plane.transform.position = new Vector3(100, 100, 100);
 		Program.Run(0.5f);
 		AssertNear(new Vector3(0, -1.25f, 0), bomb.transform.position);
-		AssertNear(new Vector3(0, 0, 2000 + 3000 + 4000 + 5000 + 6000 + 7000 + 8000 + 9000), bullet.transform.position);
+		AssertNear(new Vector3(0, 0, 0.125f * (1125 + 1250 + 1375 + 1500 + 1625 + 1750 + 1875 + 2000)), bullet.transform.position);
 		AssertNear(new Vector3(0, 0, 10), car.transform.position);
 		AssertNear(new Vector3(-8.75f, 0, 0), boat.transform.position);
 		Assert.False(boatBody.useGravity);

@@ -54,6 +54,17 @@ public class MissionTests : SceneTest {
 	}
 
 	[Fact]
+	public void LevelZeroIsClearedWhenTheSecondRingIsPassedLast () {
+		OtherScripts mission = Program.BuildMission();
+		Program.Run(Program.FrameTime);
+		mission.LevelTargetCount = 1;
+		mission.ringTonguaFlag = true;
+		Program.Run(Program.FrameTime);
+		Assert.Equal(" Nice. Now land it on the aircraft career.", mission.otherLabel.text);
+		Assert.True(mission.parkking_up.activeSelf && mission.ChangRukPlane.activeSelf);
+	}
+
+	[Fact]
 	public void EachLevelSetsItsTargetsSkyWeatherJetAndFinalObjective () {
 		int[] targets = { 4, 5, 4, 5, 4, 8, 8, 13, 8, 16 };
 		int[] skies = { 0, 0, 1, 2, 2, 2, 3, 0, 2, 3 };
