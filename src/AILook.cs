@@ -37,14 +37,14 @@ public class AILook: MonoBehaviour {
 		} else { 
 			// The search runs over every tag in turn, so the result is the nearest object across
 			// all tags.
-			float numberTag = int.MaxValue; 
+			float nearestDistance = int.MaxValue; 
 			for (int i= 0; i < TargetTag.Length; i++) { 
 				if (GameObject.FindGameObjectsWithTag(TargetTag[i]).Length >0) { 
 					GameObject[] AItargets = GameObject.FindGameObjectsWithTag(TargetTag[i]); 
 					for (int j = 0; j < AItargets.Length; j++) { 
 						float distance = Vector3.Distance(AItargets[j].transform.position, transform.position); 
-						if (numberTag > distance) { 
-							numberTag = distance; 
+						if (nearestDistance > distance) { 
+							nearestDistance = distance; 
 							target = AItargets[j]; 
 							if (weapon) { 
 								indexWeapon = Random.Range(0, weapon.WeaponLists.Length); 
