@@ -15,11 +15,11 @@ public class OtherScripts : MonoBehaviour {
 	/// Half-period of the landing-marker blink, in seconds; the marker toggles between black and
 	/// white every 0.7 s.
 	/// </summary>
-	private float aTime = 0.7f;
+	private float blinkTime = 0.7f;
 	private int blinkValue ;
 	public GameObject rain;
 	private   ETPlayer etplayer;
-	private   AeroplaneUserControl4Axis aixs;
+	private   AeroplaneUserControl4Axis userControl;
 	/// <summary>
 	/// Targets still to clear; stored as float so enemyleft.value can divide it by levelenemycount
 	/// without integer truncation.
@@ -123,7 +123,7 @@ public class OtherScripts : MonoBehaviour {
 		GlovalScripts.show_label_flag = false;
 		speedshashke.SetActive(false);
 		etplayer = (ETPlayer)FindObjectOfType(typeof(ETPlayer));
-		aixs = (AeroplaneUserControl4Axis)FindObjectOfType (typeof(AeroplaneUserControl4Axis));
+		userControl = (AeroplaneUserControl4Axis)FindObjectOfType (typeof(AeroplaneUserControl4Axis));
 		otherFlag = true;
 		firstshowflag = false;
 		dummyshow = false;
@@ -778,16 +778,16 @@ public class OtherScripts : MonoBehaviour {
 		if(levelsSuccesfalg )
 		{
 			ChangRukPlane.gameObject .SetActive(true);
-			aTime -=Time.deltaTime;
-			if(aTime < 0)
+			blinkTime -=Time.deltaTime;
+			if(blinkTime < 0)
 			{
 				if(blinkValue == 0)
 				{
-					aTime = 0.7f;
+					blinkTime = 0.7f;
 					blinkValue = 1;
 				}else
 				{
-					aTime = 0.7f;
+					blinkTime = 0.7f;
 					blinkValue = 0;
 				}
 				
