@@ -4,11 +4,11 @@ public class bombbulldet : MonoBehaviour {
 	
 	
 	
-	private float AraPosY;
+	private float bombPosY;
 	
 	// Use this for initialization
 	void Start () {
-		AraPosY = transform.position.y;
+		bombPosY = transform.position.y;
 		transform.parent = null;
 	}
 	
@@ -17,8 +17,8 @@ public class bombbulldet : MonoBehaviour {
 		// Moves forward only while above height 0, then stops.
 		if( transform.position.y > 0)
 		{
-			// AraPosY is eased toward 0 but never read; only the forward move matters.
-			AraPosY = Mathf.Lerp(AraPosY, 0, Time.deltaTime * Random.Range(50,100));
+			// bombPosY is eased toward 0 but never read; only the forward move matters.
+			bombPosY = Mathf.Lerp(bombPosY, 0, Time.deltaTime * Random.Range(50,100));
 			transform.Translate(transform.forward * Time.deltaTime * 30,Space.World);
 			
 		}
