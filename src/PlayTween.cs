@@ -6,13 +6,12 @@ using UnityEngine;
 public class PlayTween : MonoBehaviour {
 	void OnEnable () {
 		
-		TweenPosition positionTween = GetComponent<TweenPosition>();
-		if(positionTween){
+		TweenPosition oldPosition = GetComponent<TweenPosition>();
+		if(oldPosition){
 			
 			// The Image is hidden while the transform is snapped to the start value. An Image
 			// component is required when a tween is present.
 			GetComponent<UnityEngine.UI.Image>().enabled = false;
-			TweenPosition oldPosition = GetComponent<TweenPosition>();
 			transform.localPosition = oldPosition.from;
 			GetComponent<UnityEngine.UI.Image>().enabled = true;
 			// A fresh tween copies the settings and callback of the old one, which is then
@@ -32,11 +31,10 @@ public class PlayTween : MonoBehaviour {
 		
 		
 		
-		TweenScale scaleTween = GetComponent<TweenScale>();
-		if(scaleTween){
+		TweenScale oldScale = GetComponent<TweenScale>();
+		if(oldScale){
 			
 			GetComponent<UnityEngine.UI.Image>().enabled = false;
-			TweenScale oldScale = GetComponent<TweenScale>();
 			transform.localScale = oldScale.from;
 			GetComponent<UnityEngine.UI.Image>().enabled = true;
 			TweenScale newScale = gameObject.AddComponent<TweenScale>();
